@@ -11,8 +11,9 @@ namespace PeltaRix.Example
         static void Main(string[] args)
         {
             Console.WriteLine("GetCheckSum: " + FileSystem.GetCheckSum(args[0]));
-            Console.WriteLine("IsJSON: " + Text.IsJSON(args[1]));
-            if (Text.IsJSON(args[1]))
+            bool isJson = Text.IsJSON(args[1]);
+            Console.WriteLine("IsJSON: " + isJson);
+            if (isJson)
             {
                 string xml = Text.JsonToXml(args[1]);
                 Console.WriteLine("JsonToXml: " + xml);

@@ -34,8 +34,9 @@ namespace PeltaRix.Tests
             TouristOnline.pms_export_offers offers = new TouristOnline.pms_export_offers { offers = new TouristOnline.offers() };
             offers.offers.offer.Add(new TouristOnline.offer("C1", offername: "Week", nItems: new TouristOnline.items(new ArrayList { new TouristOnline.item("A1", 1, 2, 1) })));
 
-            Assert.Contains("\"offer_name\":\"Week\"", TouristOnline.OffersToJSON(offers));
-            Assert.Contains("\"items\":{\"item\":[{\"article_nr\":\"A1\",\"quantity_min\":1,\"quantity_max\":2,\"is_main\":1}]}", TouristOnline.OffersToJSON(offers));
+            string json = TouristOnline.OffersToJSON(offers);
+            Assert.Contains("\"offer_name\":\"Week\"", json);
+            Assert.Contains("\"items\":{\"item\":[{\"article_nr\":\"A1\",\"quantity_min\":1,\"quantity_max\":2,\"is_main\":1}]}", json);
         }
 
         [Fact]
