@@ -21,7 +21,7 @@ namespace PeltaRix
             Log.Logger = new LoggerConfiguration()
             .MinimumLevel.Debug()
             .WriteTo.Map("LogFileName", BaseName, (fileName, wt) =>
-                wt.File($"{LogDir}{fileName}-.txt",
+                wt.File($"{LogDir}{fileName ?? BaseName}-.txt",
                               restrictedToMinimumLevel: LogEventLevel.Verbose,
                               outputTemplate: "({Timestamp:yyyy-MM-ddTHH:mm:ss.fff}) [{Level:u4}] {Message:lj}{NewLine}{Exception}", 
                               fileSizeLimitBytes: 1_073_741_824, 
