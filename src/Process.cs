@@ -13,7 +13,17 @@ namespace PeltaRix
         public static string getFilePath(string exeFileName)
         {
             System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcessesByName(exeFileName);
-            return processes.First().MainModule.FileName;
+            try
+            {
+                return processes.First().MainModule.FileName;
+            }
+            finally
+            {
+                foreach (System.Diagnostics.Process process in processes)
+                {
+                    process.Dispose();
+                }
+            }
         }
 
         public static string getVirtualFilePath()
