@@ -20,7 +20,7 @@ namespace PeltaRix
             {
                 try
                 {
-                    var obj = JToken.Parse(json);
+                    JToken.Parse(json);
                     return true;
                 }
                 catch (JsonReaderException)
@@ -44,7 +44,7 @@ namespace PeltaRix
             // Without a root name, the JSON must be an object with a single property, which
             // becomes the document element.
             XmlDocument xmlDocument = root != null ? JsonConvert.DeserializeXmlNode(json, root) : JsonConvert.DeserializeXmlNode(json);
-            return xmlDocument.OuterXml; ;
+            return xmlDocument.OuterXml;
         }
 
         public static string XmlToJson(string xml)
