@@ -18,20 +18,17 @@ namespace PeltaRix
         /// </summary>
         public static string BasedataToJSON(pms_export_base_data basedata)
         {
-            string json = JsonConvert.SerializeObject(basedata);
-            return json;
+            return JsonConvert.SerializeObject(basedata);
         }
 
         public static string OffersToJSON(pms_export_offers offers)
         {
-            string json = JsonConvert.SerializeObject(offers);
-            return json;
+            return JsonConvert.SerializeObject(offers);
         }
 
         public static string CategoriesToJSON(pms_export_categories categories)
         {
-            string json = JsonConvert.SerializeObject(categories);
-            return json;
+            return JsonConvert.SerializeObject(categories);
         }
     
 
