@@ -86,7 +86,6 @@ namespace PeltaRix
                 this.seasonal_prices = arrSeason_prices;
             }
         }
-#region OffersToJSON
 
 
 
@@ -184,11 +183,9 @@ namespace PeltaRix
             }
         }
 
-        #endregion
 
 
 
-        #region OffersToJSON
         public class offer
         {
         public string category_nr;              // " Kategorienummer
@@ -368,7 +365,6 @@ items nItems = null
             season = new System.Collections.ArrayList();
         }
     }
-    #endregion
     }
 
 }
