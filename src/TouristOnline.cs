@@ -55,7 +55,7 @@ namespace PeltaRix
 
             public article(
           string sArticle_nr = null,
-          string sOrdernNr = null,
+          string sOrderNr = null,
           string sDescription = null,
           string sOnline_title = null,
           string sLong_text = null,
@@ -71,7 +71,7 @@ namespace PeltaRix
           )
             {
                 this.article_nr = sArticle_nr;   
-                this.order_nr = sOrdernNr;        
+                this.order_nr = sOrderNr;        
                 this.description = sDescription;
                 this.online_title = sOnline_title;
                 this.long_text = sLong_text;     
